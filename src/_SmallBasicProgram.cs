@@ -15,7 +15,7 @@ internal sealed class _SmallBasicProgram
   private static Primitive botaotutorial;
   private static Primitive botaoexibir;
   
-  internal static void _Main()
+  internal static void Main()
   {
     SmallBasicApplication.BeginProgram();
     GraphicsWindow.Show();
